@@ -131,12 +131,14 @@ namespace SiteVerify
 			}
 
 		/// <summary>
-		/// Returns null for mailto: and javascript: links and on any WebException. A malformed URL
-		/// throws UriFormatException out of here, which ends the whole crawl through the catch in
-		/// backgroundWorker1_DoWork.
+		/// Returns null for an empty url (what LinkBuilder gives for script, mail and in-page
+		/// links), for mailto: and javascript: links and on any WebException. Any other malformed
+		/// URL throws UriFormatException out of here, which ends the whole crawl through the catch
+		/// in backgroundWorker1_DoWork.
 		/// </summary>
 		private string GetPage(string url)
 			{
+			if (url.Length == 0) return null;
 			if (url.StartsWith("mailto:")) return null;
 			if (url.StartsWith("javascript:")) return null;
 
@@ -600,7 +602,7 @@ namespace SiteVerify
 							if (tag.Length > o + 7)
 								{
 								// now can grab the attribute
-								string attrib = tag.Substring(o + 5, p - (o + 5));
+								string attrib = tag.Substring(o + linkAttribute.Length, p - (o + linkAttribute.Length));
 								attrib = attrib.Trim(new char[] { '\'', '\"', ' ', '\r', '\n' });
 
 								if (links.ContainsKey(attrib))
