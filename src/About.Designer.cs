@@ -1,32 +1,9 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace SiteVerify
 {
 	partial class About : Form
 	{
-		/// <summary>
-		/// Designer variable used to keep track of non-visual components.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
-
-		/// <summary>
-		/// Disposes resources used by the form.
-		/// </summary>
-		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-		protected override void Dispose(bool disposing)
-			{
-			if (disposing)
-				{
-				if (components != null)
-					{
-					components.Dispose();
-					}
-				}
-			base.Dispose(disposing);
-			}
-
 		#region Windows Forms Designer generated code
 
 		private void InitializeComponent()
