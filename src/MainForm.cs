@@ -369,7 +369,8 @@ namespace SiteVerify
 					return null;
 
 				string newURL = LinkBuilder(url, item);
-				if (visitedLinks.Contains(newURL) || newLinks.ContainsKey(newURL))
+				// Script, mail and in-page links all give "", so each of them is listed.
+				if (newURL.Length > 0 && (visitedLinks.Contains(newURL) || newLinks.ContainsKey(newURL)))
 					continue;
 
 				if (IsImage(newURL) && !checkImages)
@@ -387,12 +388,12 @@ namespace SiteVerify
 					}
 				else
 					{
-					newItem.Tag = newURL;
+					newItem.Tag = newURL.Length > 0 ? newURL : item;
 					}
 
 				// The Tag is also the key in lviList, so every later status message for this row
-				// must send the same string. Anchor rows use the raw "#name" as key, which is why
-				// the anchor check below reports item rather than newURL.
+				// must send the same string. Anchor, mail and script rows use the raw link as key,
+				// which is why the anchor check below reports item rather than newURL.
 				backgroundWorker1.ReportProgress(1, new WorkerMsg(Marker.Add, newItem, newItem.Tag.ToString()));
 
 				// Add link...
@@ -1004,9 +1005,9 @@ namespace SiteVerify
 					sw.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
 					sw.WriteLine("<sitemapindex xmlns=\"http://www.sitemaps.org/schemas/sitemap/0.9\">");
 
-					for (int i = 1; i <= fileCounter; i++)
+					for (int i = 0; i <= fileCounter; i++)
 						{
-						string savedSitemapName = Path.GetFileName(filename).Replace(".xml", "_" + i.ToString() + ".xml");
+						string savedSitemapName = Path.GetFileName(filename).Replace(".xml", (i > 0 ? "_" + i.ToString() : "") + ".xml");
 
 						sw.WriteLine("<sitemap>");
 						sw.WriteLine("<loc>{0}</loc>", savedSitemapName);

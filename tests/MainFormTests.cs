@@ -15,7 +15,8 @@ public class MainFormTests
 		{
 		using (Helper site = new Helper())
 			{
-			site.Pages["/"] = "<html><a href=\"/two.html\">2</a> <a href=\"/missing.html\">x</a> <a name=\"top\">t</a> <a href=\"#top\">up</a></html>";
+			site.Pages["/"] = "<html><a href=\"/two.html\">2</a> <a href=\"/missing.html\">x</a> <a name=\"top\">t</a> <a href=\"#top\">up</a>"
+				+ " <a href=\"#end\">down</a> <a href=\"mailto:a@b.example\">m</a> <a href=\"mailto:c@d.example\">n</a> <a name=\"end\">e</a></html>";
 			site.Pages["/two.html"] = "<html><a href='three.html'>3</a></html>";
 			site.Pages["/three.html"] = "<html></html>";
 
@@ -26,6 +27,8 @@ public class MainFormTests
 			Assert.Equal("Red Failed", rows["/missing.html"]);
 			Assert.Equal("Purple Not Checked", rows["/three.html"]);
 			Assert.Equal("Blue OK", rows["#top"]);
+			Assert.Equal("Blue OK", rows["#end"]);
+			Assert.Equal("Black Not Checked", rows["mailto:c@d.example"]);
 			Assert.Equal(0, Helper.Unanswered);
 			}
 		}
@@ -83,12 +86,14 @@ public class MainFormTests
 	static MainForm FormWithRows(params object[] colourAndLink)
 		{
 		MainForm form = Helper.Form(1);
-		ListView list = (ListView)Helper.Field(form, "listView1");
+		List<ListViewItem> rows = new List<ListViewItem>();
 		for (int i = 0; i < colourAndLink.Length; i += 2)
 			{
 			string link = (string)colourAndLink[i + 1];
-			list.Items.Add(new ListViewItem(new[] { link, link, "http://a.example/", "" }) { ForeColor = (Color)colourAndLink[i], Tag = link });
+			rows.Add(new ListViewItem(new[] { link, link, "http://a.example/", "" }) { ForeColor = (Color)colourAndLink[i], Tag = link });
 			}
+		// Mono adds rows one by one in quadratic time; AddRange takes the sitemap's 50,001 in seconds.
+		((ListView)Helper.Field(form, "listView1")).Items.AddRange(rows.ToArray());
 		return form;
 		}
 
@@ -126,6 +131,14 @@ public class MainFormTests
 		Func<string, string[]> locations = file => Regex.Matches(File.ReadAllText(file), "<loc>(.*)</loc>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
 		Assert.Equal(new[] { "http://a.example/", "http://a.example/p.html" }, locations(verified));
 		Assert.Equal(new[] { "http://a.example/", "http://a.example/p.html", "http://a.example/new.html" }, locations(all));
+
+		// 50,001 pages fill name.xml and spill one into name_1.xml; the index lists both files.
+		form = FormWithRows(Enumerable.Range(0, 50001).SelectMany(i => new object[] { Color.Blue, "http://a.example/p" + i }).ToArray());
+		((Label)Helper.Field(form, "lbDomain")).Text = "a.example";
+		string big = Path.ChangeExtension(verified, ".big.xml");
+		using (Helper.Answer(big, "OK"))
+			Helper.Click(form, "createSitemapToolStripMenuItem_Click");
+		Assert.Equal(new[] { Path.GetFileName(big), Path.GetFileName(big).Replace(".xml", "_1.xml") }, locations(big.Replace(".xml", "_index.xml")));
 		}
 
 	[Fact]
