@@ -34,8 +34,6 @@ namespace SiteVerify
 			return wc;
 		}
 	
-		// ------------- GATES --------------------------------------------
-		
 		/// <summary>
 		/// check if there is new version of the app available
 		/// </summary>
@@ -51,15 +49,15 @@ namespace SiteVerify
 			if(String.IsNullOrEmpty(cv))
 				return false;
 			
-			double chosenVersion = 0.0;
-			// TryParse leaves chosenVersion at 0 on failure, so unparseable text falls into the
+			double latestVersion = 0.0;
+			// TryParse leaves latestVersion at 0 on failure, so unparseable text falls into the
 			// <=0 check below and reads as no update.
-			double.TryParse(cv, NumberStyles.Any, CultureInfo.InvariantCulture, out chosenVersion);
+			double.TryParse(cv, NumberStyles.Any, CultureInfo.InvariantCulture, out latestVersion);
 			
-			if(chosenVersion<=0.0)
+			if(latestVersion<=0.0)
 				return false;
 			
-			if(chosenVersion>About.Version)
+			if(latestVersion>About.Version)
 				return true;
 			
 			return false;
