@@ -169,7 +169,7 @@ namespace SiteVerify
 				using (WebClient client = getWebClient())
 					{
 					Uri uri = new Uri(url);
-					client.DownloadData(url);
+					client.DownloadData(uri);
 					}
 
 				return true;
@@ -436,11 +436,11 @@ namespace SiteVerify
 					{
 					if (item.Length > 1)
 						{
-						string innerScript = item.Substring(1);
+						string anchorName = item.Substring(1);
 
-						int n = doc.IndexOf("name=\"" + innerScript, StringComparison.OrdinalIgnoreCase);
+						int n = doc.IndexOf("name=\"" + anchorName, StringComparison.OrdinalIgnoreCase);
 						if (n < 0)
-							n = doc.IndexOf("name='" + innerScript, StringComparison.OrdinalIgnoreCase);
+							n = doc.IndexOf("name='" + anchorName, StringComparison.OrdinalIgnoreCase);
 
 						if (n > 0)
 							{ 
@@ -588,9 +588,9 @@ namespace SiteVerify
 							p = tag.IndexOf("' ", o + 7);
 							if (p > 0)
 								{
-								int httpS = tag.IndexOf('"', o + 7);
-								if (httpS < p)
-									p = httpS;
+								int quote = tag.IndexOf('"', o + 7);
+								if (quote < p)
+									p = quote;
 								}
 
 							if (p < 0) p = tag.IndexOf('"', o + 7);
@@ -882,7 +882,7 @@ namespace SiteVerify
 		/// </summary>
 		private bool CreateSitemap(bool allEntries, out string filename)
 			{
-			bool writtenEntires = false;
+			bool rolledOver = false;
 			string domain = lbDomain.Text;
 			filename = null;
 
@@ -980,7 +980,7 @@ namespace SiteVerify
 											sw.WriteLine(header);
 											sw.WriteLine("<!-- " + DateTime.Now.ToString() + " -->");
 
-											writtenEntires = true;
+											rolledOver = true;
 											}
 										}
 									}
@@ -996,7 +996,7 @@ namespace SiteVerify
 
 				// write the index file if we used it
 
-				if (writtenEntires == true)
+				if (rolledOver == true)
 					{
 					// The index is written only after at least one rollover. It gives file names
 					// without a path and a lastmod in the sortable "s" format.
